@@ -11,8 +11,8 @@ namespace Core.Views
 			// only while enabled. Awaiting does not hold up other Clicked handlers.
 			Clicked += async (sender, e) => {
 				if (IsEnabled){
-					await ScaleTo(.98, 50, Easing.CubicOut);
-					await ScaleTo(1, 50, Easing.CubicIn);
+					await this.ScaleTo(.98, 50, Easing.CubicOut);
+					await this.ScaleTo(1, 50, Easing.CubicIn);
 				}
 			};
 		}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace Core.Pages
+{
+    /// <summary>
+    /// The base of the app's pages.
+    /// </summary>
+    public class BasePage : ContentPage
+    {
+    }
+}
