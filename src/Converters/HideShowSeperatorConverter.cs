@@ -21,9 +21,9 @@ namespace Core.Converters
 		{
  			
 			if (typeof(CardViewHorizontalListFragmentDescriptor) == type) {
-				// When the type matches, the bound value must be the descriptor itself.
+				// When the type matches, the bound value is the descriptor itself, or null before it is set.
 				var row = (value as CardViewHorizontalListFragmentDescriptor);
-				if (row.Action1 == null && row.Action2 == null) {
+				if (row != null && row.Action1 == null && row.Action2 == null) {
 					return false;
 				}
 			} 

@@ -24,17 +24,17 @@ namespace Core.Converters
                 var row = (value as CardViewImageRightFragmentDescriptor);
 
                 if (viewType == typeof (Image)) {
-                    if (row.Image != null) {
+                    if (row?.Image != null) {
                         return true;
                     }
                     return false;
                 }
 
                 if (viewType == typeof(Label)) {
-                    if (row.Image != null) {
+                    if (row?.Image != null) {
                         return false;
                     }
-                    if (!string.IsNullOrEmpty(row.Icon)) {
+                    if (!string.IsNullOrEmpty(row?.Icon)) {
                         return true;
                     }
                     return false;

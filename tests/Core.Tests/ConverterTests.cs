@@ -18,6 +18,7 @@ namespace Core.Tests
             var converter = new HideShowSeperatorConverter(typeof(CardViewHorizontalListFragmentDescriptor));
             Assert.Equal(false, Convert(converter, new CardViewHorizontalListFragmentDescriptor()));
             Assert.Equal(true, Convert(converter, new CardViewHorizontalListFragmentDescriptor { Action2 = "go" }));
+            Assert.Equal(true, Convert(converter, null));
 
             var other = new HideShowSeperatorConverter(typeof(CardViewImageRightFragmentDescriptor));
             Assert.Equal(true, Convert(other, new CardViewImageRightFragmentDescriptor()));
@@ -34,6 +35,8 @@ namespace Core.Tests
             var label = new ShowImageOrIconConverter(type, typeof(Label));
             Assert.Equal(true, Convert(label, new CardViewImageRightFragmentDescriptor { Icon = "i" }));
             Assert.Equal(false, Convert(label, new CardViewImageRightFragmentDescriptor { Icon = "" }));
+            Assert.Equal(false, Convert(label, null));
+            Assert.Equal(false, Convert(new ShowImageOrIconConverter(type, typeof(Image)), null));
             Assert.Equal(false, Convert(new ShowImageOrIconConverter(type, typeof(Button)), withImage));
         }
 
