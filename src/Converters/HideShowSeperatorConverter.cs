@@ -6,7 +6,7 @@ using Glad.Api.Models;
 namespace Core.Converters
 {
 	public class HideShowSeperatorConverter:IValueConverter	{
-		private object type;
+		private Type type;
 
 		public HideShowSeperatorConverter(Type fragmentDescriptorType)
 		{
